@@ -1,0 +1,9 @@
+/// <summary>
+/// This describes how a target moves.
+/// </summary>
+public enum TargetBehavior
+{
+    Static,
+    Moving,
+    Flying
+}
