@@ -1,0 +1,7 @@
+// Stand-in for the engine's Cursor.
+namespace UnityEngine;
+
+public static class Cursor {
+	public static CursorLockMode lockState;
+	public static bool visible = true;
+}

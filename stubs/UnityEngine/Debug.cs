@@ -1,0 +1,8 @@
+// Stand-in for the engine's Debug: prints a line.
+using System;
+namespace UnityEngine;
+
+public static class Debug {
+	public static void Log (object message) { Console.WriteLine(message); }
+	public static void LogError (object message) { Console.WriteLine("Error: " + message); }
+}

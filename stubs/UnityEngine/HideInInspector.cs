@@ -1,0 +1,5 @@
+// Stand-in for the engine's HideInInspector: editor-only.
+namespace UnityEngine;
+
+public class HideInInspector : System.Attribute {
+}

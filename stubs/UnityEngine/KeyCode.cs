@@ -1,0 +1,4 @@
+// Stand-in for the engine's KeyCode.
+namespace UnityEngine;
+
+public enum KeyCode { None, Escape }
