@@ -14,7 +14,6 @@ public class FlightView : MonoBehaviour {
 		cameras.Add(cam.GetComponent<Camera>());
 	}
 
-	// Moves to the next camera and enables only that one.
 	public void SwitchCameras () {
 		current = (current + 1) % cameras.Count;
 		for (int i = 0; i < cameras.Count; i++) {

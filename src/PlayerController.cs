@@ -19,7 +19,6 @@ public class PlayerController : MonoBehaviour {
 		}
 	}
 
-	// Takes the device's current tilt as level.
 	public void resetAccel () {
 		level = Input.acceleration;
 	}

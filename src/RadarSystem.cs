@@ -8,7 +8,6 @@ public class RadarSystem : MonoBehaviour {
 	public Texture2D NavTexture;
 	public float Size = 200;
 
-	// Draws the radar at the screen anchor plus the offset.
 	void OnGUI () {
 		float x = 0;
 		float y = 0;

@@ -1,4 +1,4 @@
-// Stand-in for the Google Analytics plug-in: prints each screen it is told of, sends nothing.
+// Stand-in for the Google Analytics plug-in: prints each screen, sends nothing.
 using UnityEngine;
 
 public class GoogleAnalytics : MonoBehaviour {

@@ -21,11 +21,6 @@ public class EngineTest {
 		Screen.width = 1920;
 		Screen.height = 1080;
 		Input.touches = new Touch[0];
-		Input.acceleration = new Vector3();
-	}
-
-	protected static void Run (float seconds) {
-		for (int i = 0; i < Math.Round(seconds * 30); i++) { Application.Frame(1 / 30f); }
 	}
 
 	protected static Touch Finger (float x, float y) {

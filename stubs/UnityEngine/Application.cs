@@ -1,4 +1,4 @@
-// Stand-in for the engine's Application: the host registers scene builders; a load takes effect at the next frame.
+// Stand-in for the engine's Application: scenes built by the host, loaded at the next frame.
 using System;
 using System.Collections.Generic;
 namespace UnityEngine;

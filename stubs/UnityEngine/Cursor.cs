@@ -3,5 +3,4 @@ namespace UnityEngine;
 
 public static class Cursor {
 	public static CursorLockMode lockState;
-	public static bool visible = true;
 }

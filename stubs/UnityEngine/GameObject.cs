@@ -36,6 +36,7 @@ public class GameObject : Object {
 	}
 
 	public Component GetComponent (Type type) { return components.Find(c => type.IsInstanceOfType(c) && c); }
+	public Component[] GetComponents (Type type) { return components.FindAll(c => type.IsInstanceOfType(c) && c).ToArray(); }
 	public T GetComponent<T> () { return (T)(object)GetComponent(typeof(T)); }
 
 	internal override void Kill () {

@@ -1,4 +1,4 @@
 // Stand-in for the engine's KeyCode.
 namespace UnityEngine;
 
-public enum KeyCode { None, Escape }
+public enum KeyCode { Escape }

@@ -1,4 +1,4 @@
-// Stand-in for the engine's MonoBehaviour: its messages are found by name and called by the frame loop.
+// Stand-in for the engine's MonoBehaviour: messages called by name each frame.
 using System.Reflection;
 namespace UnityEngine;
 
@@ -14,7 +14,6 @@ public class MonoBehaviour : Behaviour {
 		}
 	}
 
-	// Enabled components on active objects get Start before their first message.
 	internal static void Send (string message) {
 		foreach (GameObject go in GameObject.all.ToArray()) {
 			foreach (Component component in go.components.ToArray()) {

@@ -1,6 +1,7 @@
-// Stand-in for the engine's Object: destruction and lookups. A destroyed object tests false.
+// Stand-in for the engine's Object. A destroyed object tests false.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 namespace UnityEngine;
 
 public class Object {
@@ -35,8 +36,5 @@ public class Object {
 		return found.ToArray();
 	}
 
-	public static Object FindObjectOfType (Type type) {
-		Object[] found = FindObjectsOfType(type);
-		return found.Length > 0 ? found[0] : null;
-	}
+	public static Object FindObjectOfType (Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
 }
