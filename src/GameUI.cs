@@ -66,7 +66,7 @@ public class GameUI : MonoBehaviour {
 			calibrate.SetActive(false);
 			// Stick mode puts the radar at bottom left.
 			play.GetComponent<RadarSystem>().PositionAlignment = HWRcomponent.Alignment.LeftBot;
-			play.GetComponent<RadarSystem>().PositionOffset = new Vector2(-8,-8);
+			play.GetComponent<RadarSystem>().PositionOffset = new Vector2(8,-8);
 		}
 		play.resetAccel();
 	}

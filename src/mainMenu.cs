@@ -38,6 +38,12 @@ Application.LoadLevel("loading2");
 }
 
 void Awake() {
+if (PlayerPrefs.GetInt ("firststart") == 0) {
+PlayerPrefs.SetInt ("firststart", 1);
+PlayerPrefs.SetInt ("sound", 1);
+PlayerPrefs.SetFloat ("AccelerationSensitivity", 5);
+}
+
 worldWardestroyed.text = "Destroyed: " + PlayerPrefs.GetInt("WorldWarkilled");
 modernWardestroyed.text = "Destroyed: " + PlayerPrefs.GetInt("ModernWarkilled");
 worldWarscore.text = "Score: " + PlayerPrefs.GetInt("WorldWarscore");
@@ -59,14 +65,6 @@ controlsToggle.sprite = accelOn;
 }
 else {
 controlsToggle.sprite = accelOff;
-}
-
-// Defaults are written after the sprites are set. On the very first run the icon therefore shows
-// sound off while "sound" is saved as 1, but the next launch shows it on.
-if (PlayerPrefs.GetInt ("firststart") == 0) {
-PlayerPrefs.SetInt ("firststart", 1);
-PlayerPrefs.SetInt ("sound", 1);
-PlayerPrefs.SetFloat ("AccelerationSensitivity", 5);
 }
 
 if (GoogleAnalytics.Instance) {

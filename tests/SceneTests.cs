@@ -54,7 +54,7 @@ public class SceneTests : EngineTest {
 	public void MainMenuWritesFirstStartDefaultsThenShowsRecordsAndSettings () {
 		Open("loading");
 		Do("frames 1");
-		Shows("Analytics screen: Main menu", "saved AccelerationSensitivity = 5", "saved sound = 1");
+		Shows("Analytics screen: Main menu", "saved AccelerationSensitivity = 5", "saved sound = 1", "image sound: soundOn", "volume 0");
 		PlayerPrefs.SetInt("sound", 0);
 		PlayerPrefs.SetInt("acceleration", 1);
 		PlayerPrefs.SetInt("ModernWarkilled", 7);
@@ -106,7 +106,7 @@ public class SceneTests : EngineTest {
 	[Fact]
 	public void LevelStartSetsSoundControlsAndRadar () {
 		Level(0);
-		Shows("image sound: soundOn", "volume 0", "image controls: accelOff", "radar at (-8, 872");
+		Shows("image sound: soundOn", "volume 0", "image controls: accelOff", "radar at (8, 872");
 		Assert.True(GameObject.Find("stick") && !GameObject.Find("calibrate"));
 		Level(1, 0);
 		Shows("image sound: soundOff", "volume -79", "image controls: accelOn", "radar at (1712, 872");
