@@ -1,6 +1,7 @@
 // Stand-in for the engine's GameObject.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 namespace UnityEngine;
 
 public class GameObject : Object {
@@ -35,7 +36,7 @@ public class GameObject : Object {
 		return component;
 	}
 
-	public Component GetComponent (Type type) { return components.Find(c => type.IsInstanceOfType(c) && c); }
+	public Component GetComponent (Type type) { return GetComponents(type).FirstOrDefault(); }
 	public Component[] GetComponents (Type type) { return components.FindAll(c => type.IsInstanceOfType(c) && c).ToArray(); }
 	public T GetComponent<T> () { return (T)(object)GetComponent(typeof(T)); }
 

@@ -29,11 +29,7 @@ public class Object {
 	}
 
 	public static Object[] FindObjectsOfType (Type type) {
-		List<Object> found = new List<Object>();
-		foreach (GameObject go in GameObject.all) {
-			if(go.activeInHierarchy) { found.AddRange(go.components.FindAll(c => type.IsInstanceOfType(c) && c)); }
-		}
-		return found.ToArray();
+		return GameObject.all.Where(go => go.activeInHierarchy).SelectMany(go => go.GetComponents(type)).ToArray();
 	}
 
 	public static Object FindObjectOfType (Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
