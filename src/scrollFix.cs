@@ -18,7 +18,7 @@ inside = false;
 }
 
 void Update() {
-if (inside) {
+if (inside && Input.touchCount > 0) {
 Touch[] touches = Input.touches;
 float distance;
 // 10000 pixels acts as "farther than any touch".
@@ -32,7 +32,6 @@ shortest = distance;
 tNumber = i;
 }
 }
-// With no touches, tNumber stays 0 and GetTouch throws.
 control.transform.position = Input.GetTouch(tNumber).position;
 }
 }
